@@ -38,12 +38,11 @@ public class uiButtons_earn : MonoBehaviour
 		}
 
 		/// <summary>
-		/// Picks the loader scene from the level last played. level01 is in no list, so it falls
-		/// through like any unlisted level and no scene is loaded.
+		/// Picks the loader scene from the level last played; an unlisted level loads no scene.
 		/// </summary>
 		public void goback ()
 		{
-				if (Stuff.lastlevel == "level02" || Stuff.lastlevel == "level03" || Stuff.lastlevel == "level04" || Stuff.lastlevel == "level05" || Stuff.lastlevel == "level06" || Stuff.lastlevel == "level07" || Stuff.lastlevel == "level08") {
+				if (Stuff.lastlevel == "level01" || Stuff.lastlevel == "level02" || Stuff.lastlevel == "level03" || Stuff.lastlevel == "level04" || Stuff.lastlevel == "level05" || Stuff.lastlevel == "level06" || Stuff.lastlevel == "level07" || Stuff.lastlevel == "level08") {
 						Application.LoadLevel ("LoadLevel");
 				} else {
 						if (Stuff.lastlevel == "B_level01" || Stuff.lastlevel == "B_level02" || Stuff.lastlevel == "B_level03" || Stuff.lastlevel == "B_level04") {
