@@ -36,7 +36,8 @@ public static class Host
 		// The screen, the pad and Stuff are set before any script wakes; the scripts' own fields
 		// after, as a scene's inspector sets them.
 		settings.FindAll(s => !isScriptField(s)).ForEach(set);
-		buildScene(types);
+		BuildScene();
+		types.ForEach(type => Put(type));
 		settings.FindAll(isScriptField).ForEach(set);
 		Engine.Frame(step);
 		string line;
@@ -54,28 +55,37 @@ public static class Host
 		return 0;
 	}
 
-	private static void buildScene(List<Type> types)
+	/// <summary>
+	/// The objects a scene holds for the scripts to look up by name, and the reward listener.
+	/// </summary>
+	public static void BuildScene()
 	{
 		pad = new GameObject("MogaControllerManager").AddComponent<Moga_ControllerManager>();
 		new GameObject("PlayHavenContentRequester").AddComponent<PlayHavenContentRequester>();
 		new GameObject("Text_EnemyAccuracy").AddComponent<GUIText>();
 		new GameObject("Text_GoldAwarded").AddComponent<GUIText>();
 		new GameObject("ad_rewards").AddComponent<ad_rewards>();
-		foreach (Type type in types)
+	}
+
+	/// <summary>
+	/// Puts the script on an object of its own with an AudioSource and a GUITexture, and gives each
+	/// public Texture2D field a blank placeholder named after the field, as a scene's inspector would.
+	/// </summary>
+	public static MonoBehaviour Put(Type type)
+	{
+		GameObject gameObject = new GameObject(type.Name);
+		gameObject.AddComponent<AudioSource>();
+		gameObject.AddComponent<GUITexture>().pixelInset = new Rect(0, 0, 128, 128);
+		MonoBehaviour script = (MonoBehaviour)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(gameObject, null);
+		foreach (FieldInfo field in type.GetFields())
 		{
-			GameObject gameObject = new GameObject(type.Name);
-			gameObject.AddComponent<AudioSource>();
-			gameObject.AddComponent<GUITexture>().pixelInset = new Rect(0, 0, 128, 128);
-			MonoBehaviour script = (MonoBehaviour)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(gameObject, null);
-			foreach (FieldInfo field in type.GetFields())
+			if (field.FieldType == typeof(Texture2D))
 			{
-				if (field.FieldType == typeof(Texture2D))
-				{
-					field.SetValue(script, new Texture2D { name = field.Name });
-				}
+				field.SetValue(script, new Texture2D { name = field.Name });
 			}
-			scripts.Add(script);
 		}
+		scripts.Add(script);
+		return script;
 	}
 
 	/// <summary>

@@ -65,7 +65,7 @@ public class AdTests : SceneTest
 		Put<cache_chartboost_ads>();
 		Put<load_ad_cs>();
 		Put<load_ad_afterpause>();
-		watch_video_ad video = PutVideo();
+		watch_video_ad video = Put<watch_video_ad>();
 		Frame();
 		Assert.Equal(2, Engine.reports.FindAll(r => r.StartsWith("Chartboost.")).Count);
 		Assert.DoesNotContain("PlayHaven.RequestPlayHavenContent()", Engine.reports);
@@ -76,7 +76,7 @@ public class AdTests : SceneTest
 	public void VideoRewardRunsFromTapToGoldAwarded()
 	{
 		Chartboost.cacheRewardedVideo(CBLocation.Default);
-		watch_video_ad video = PutVideo();
+		watch_video_ad video = Put<watch_video_ad>();
 		Frame();
 		Assert.Same(video.button_on, video.guiTexture.texture);
 		TapTexture();
@@ -97,7 +97,7 @@ public class AdTests : SceneTest
 	public void VideoFallsBackToAdColonyAndRewardsOnlyAnEarnedVideo(bool earned, int gold)
 	{
 		AdColony.videos["YOUR_ADCOLONY_ZONE_ID"] = earned;
-		watch_video_ad video = PutVideo();
+		watch_video_ad video = Put<watch_video_ad>();
 		Frame();
 		Assert.Same(video.button_on, video.guiTexture.texture);
 		TapTexture();
@@ -113,7 +113,7 @@ public class AdTests : SceneTest
 	public void VideoButtonGrowsWithTheScreen(int screenWidth, float insetWidth)
 	{
 		Screen.width = screenWidth;
-		watch_video_ad video = PutVideo();
+		watch_video_ad video = Put<watch_video_ad>();
 		Assert.Equal(insetWidth, video.guiTexture.pixelInset.width);
 		Assert.Equal(insetWidth / 4f, video.guiTexture.pixelInset.height);
 	}
@@ -144,14 +144,5 @@ public class AdTests : SceneTest
 		Tap("button_awardcoins.png");
 		Assert.Equal(2, Count("TapjoyAndroid.awardTapPoints(0)"));
 		Assert.Single(UIButton.made);
-	}
-
-	private static watch_video_ad PutVideo()
-	{
-		watch_video_ad video = Put<watch_video_ad>();
-		video.button_empty = Placeholder("button_empty");
-		video.button_on = Placeholder("button_on");
-		video.gold_awarded = Placeholder("gold_awarded");
-		return video;
 	}
 }

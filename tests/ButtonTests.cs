@@ -37,8 +37,6 @@ public class ButtonTests : SceneTest
 	{
 		Stuff.volume_on = true;
 		volume_button volume = Put<volume_button>();
-		volume.mute_texture = Placeholder("mute");
-		volume.on_texture = Placeholder("on");
 		volume.recover_time = 1f;
 		Frame();
 		Assert.Same(volume.on_texture, volume.guiTexture.texture);

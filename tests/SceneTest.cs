@@ -6,8 +6,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// A scene as the game builds one: the objects the scripts look up by name, the reward listener,
-/// and each script on an object of its own with an AudioSource and a GUITexture.
+/// A scene built as the example host builds one.
 /// </summary>
 public abstract class SceneTest
 {
@@ -18,19 +17,17 @@ public abstract class SceneTest
 	{
 		Engine.Reset();
 		Engine.ResetStatics(typeof(Stuff));
-		pad = new GameObject("MogaControllerManager").AddComponent<Moga_ControllerManager>();
-		new GameObject("PlayHavenContentRequester").AddComponent<PlayHavenContentRequester>();
-		new GameObject("Text_EnemyAccuracy").AddComponent<GUIText>();
-		new GameObject("Text_GoldAwarded").AddComponent<GUIText>();
-		new GameObject("ad_rewards").AddComponent<ad_rewards>();
+		Engine.ResetStatics(typeof(Host));
+		Host.BuildScene();
+		pad = GameObject.Find("MogaControllerManager").GetComponent<Moga_ControllerManager>();
 	}
 
+	/// <summary>
+	/// Puts the script in the scene as the example host does.
+	/// </summary>
 	protected static T Put<T>() where T : MonoBehaviour, new()
 	{
-		GameObject gameObject = new GameObject(typeof(T).Name);
-		gameObject.AddComponent<AudioSource>();
-		gameObject.AddComponent<GUITexture>().pixelInset = new Rect(0, 0, 128, 128);
-		return gameObject.AddComponent<T>();
+		return (T)Host.Put(typeof(T));
 	}
 
 	protected static void Frame()
@@ -97,10 +94,5 @@ public abstract class SceneTest
 			peak = Math.Max(peak, UIButton.Find(image).localScale.x);
 		}
 		return peak;
-	}
-
-	protected static Texture2D Placeholder(string name)
-	{
-		return new Texture2D { name = name };
 	}
 }
