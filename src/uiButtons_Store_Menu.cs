@@ -126,7 +126,7 @@ public class uiButtons_Store_Menu : MonoBehaviour
 								if (Moga_Input.GetAxis ("Horizontal") < -0.2 || Moga_Input.GetAxis ("LookHorizontal") < -0.2) {
 										if (canpush == true) {
 												canpush = false;
-												if (button_select_moga == 0) {
+												if (button_select_moga == 0 && buttons [1] != null) {
 														button_select_moga = 1;
 														audio.Play ();
 														StopAllCoroutines ();
@@ -154,7 +154,7 @@ public class uiButtons_Store_Menu : MonoBehaviour
 						} else if (Moga_Input.GetKey (dpad_left)) {
 								if (canpush_dpad == true) {
 										canpush_dpad = false;
-										if (button_select_moga == 0) {
+										if (button_select_moga == 0 && buttons [1] != null) {
 												button_select_moga = 1;
 												audio.Play ();
 												StopAllCoroutines ();

@@ -75,6 +75,21 @@ public class PadTests : SceneTest
 		Assert.Equal(4, Count("AudioSource.Play(uiButtons_Store_Menu)"));
 	}
 
+	[Fact]
+	public void StoreMenuKeepsTheFocusOnTheMenuButtonOnceTheStoreIsBought()
+	{
+		Stuff.bonus_items[3] = "bought";
+		Moga_Input.pro = true;
+		uiButtons_Store_Menu menu = Put<uiButtons_Store_Menu>();
+		Frame();
+		Press(pad.p1ButtonDPadLeft);
+		Moga_Input.sticks["Horizontal"] = -1f;
+		Frame();
+		Assert.Equal(0, menu.button_select_moga);
+		Press(pad.p1ButtonA);
+		Assert.Equal("Menu", Application.loadedLevelName);
+	}
+
 	[Theory]
 	[InlineData(true, 1)]
 	[InlineData(false, 0)]
