@@ -47,9 +47,11 @@ public class uiButtons_AwardGold : MonoBehaviour
 	public void gonext()
 	{
 		// The amount is copied before level_awarded_gold is cleared, so a failed award can restore
-		// it. The result arrives later through gold_deposited.
+		// it. gold_deposited is pending again until the result arrives, so a failure already shown
+		// puts the amount back no more.
 		this.coin_memory = Stuff.level_awarded_gold;
 		Stuff.level_awarded_gold = 0;
+		Stuff.gold_deposited = 0;
 		TapjoyAndroid.awardTapPoints(this.coin_memory);
 	}
 
