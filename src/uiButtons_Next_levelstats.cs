@@ -27,7 +27,7 @@ public class uiButtons_Next_levelstats : MonoBehaviour
 				mogaManagerObject = GameObject.Find ("MogaControllerManager");
 				#if UNITY_ANDROID && !UNITY_EDITOR
 				if (mogaManagerObject != null) {
-						mogaManagerScript = (Moga_ControllerManager)mogaManagerObject.GetComponent<Moga_ControllerManager> ();
+						mogaManagerScript = mogaManagerObject.GetComponent<Moga_ControllerManager> ();
 			
 						if (mogaManagerScript != null) {
 								Moga_Input.RegisterMogaController ();

@@ -30,7 +30,7 @@ public class uiButtons_Store_Menu : MonoBehaviour
 				mogaManagerObject = GameObject.Find ("MogaControllerManager");
 				#if UNITY_ANDROID && !UNITY_EDITOR
 				if (mogaManagerObject != null) {
-						mogaManagerScript = (Moga_ControllerManager)mogaManagerObject.GetComponent<Moga_ControllerManager> ();
+						mogaManagerScript = mogaManagerObject.GetComponent<Moga_ControllerManager> ();
 			
 						if (mogaManagerScript != null) {
 								
