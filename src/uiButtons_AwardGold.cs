@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class uiButtons_AwardGold : MonoBehaviour
@@ -39,9 +38,9 @@ public class uiButtons_AwardGold : MonoBehaviour
 
 	public void onTouchUpInside_NextButton(UIButton sender)
 	{
-		UIAnimation uianimation = sender.scaleFromTo(0.14f, new Vector3(1f, 1f, 1f), new Vector3(1.4f, 1.4f, 1f), new Func<float, float>(Easing.Sinusoidal.easeOut));
+		UIAnimation uianimation = sender.scaleFromTo(0.14f, new Vector3(1f, 1f, 1f), new Vector3(1.4f, 1.4f, 1f), Easing.Sinusoidal.easeOut);
 		uianimation.autoreverse = true;
-		uianimation.onComplete = new Action(this.gonext);
+		uianimation.onComplete = this.gonext;
 	}
 
 	public void gonext()

@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using UnityEngine;
 
@@ -57,12 +56,12 @@ public class uiButtons_Back : MonoBehaviour
 			// otherwise, so it does not snap the button smaller.
 			if (Screen.width > 1600)
 			{
-				UIAnimation ani = sprite.scaleFromTo(0.2f, new Vector3(1.6f, 1.6f, 1f), new Vector3(2f, 2f, 1f), new Func<float, float>(Easing.Sinusoidal.easeOut));
+				UIAnimation ani = sprite.scaleFromTo(0.2f, new Vector3(1.6f, 1.6f, 1f), new Vector3(2f, 2f, 1f), Easing.Sinusoidal.easeOut);
 				ani.autoreverse = true;
 			}
 			else
 			{
-				UIAnimation ani = sprite.scaleFromTo(0.2f, new Vector3(1f, 1f, 1f), new Vector3(1.25f, 1.25f, 1f), new Func<float, float>(Easing.Sinusoidal.easeOut));
+				UIAnimation ani = sprite.scaleFromTo(0.2f, new Vector3(1f, 1f, 1f), new Vector3(1.25f, 1.25f, 1f), Easing.Sinusoidal.easeOut);
 				ani.autoreverse = true;
 			}
 			yield return new WaitForSeconds(0.4f);
@@ -99,17 +98,17 @@ public class uiButtons_Back : MonoBehaviour
 		base.audio.Play();
 		// Scene loading waits for the press animation to finish through onComplete, so the bounce
 		// is visible first.
-		UIAnimation uianimation = sender.scaleFromTo(0.14f, new Vector3(1f, 1f, 1f), new Vector3(1.4f, 1.4f, 1f), new Func<float, float>(Easing.Sinusoidal.easeOut));
+		UIAnimation uianimation = sender.scaleFromTo(0.14f, new Vector3(1f, 1f, 1f), new Vector3(1.4f, 1.4f, 1f), Easing.Sinusoidal.easeOut);
 		uianimation.autoreverse = true;
-		uianimation.onComplete = new Action(this.goback);
+		uianimation.onComplete = this.goback;
 	}
 
 	public void onTouchUpInside_NextButton(UIButton sender)
 	{
 		base.audio.Play();
-		UIAnimation uianimation = sender.scaleFromTo(0.14f, new Vector3(1f, 1f, 1f), new Vector3(1.4f, 1.4f, 1f), new Func<float, float>(Easing.Sinusoidal.easeOut));
+		UIAnimation uianimation = sender.scaleFromTo(0.14f, new Vector3(1f, 1f, 1f), new Vector3(1.4f, 1.4f, 1f), Easing.Sinusoidal.easeOut);
 		uianimation.autoreverse = true;
-		uianimation.onComplete = new Action(this.gonext);
+		uianimation.onComplete = this.gonext;
 	}
 
 	public void goback()

@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using UnityEngine;
 
@@ -50,7 +49,7 @@ public class uiButtons_BackMenu : MonoBehaviour
 		// to back.
 		for (;;)
 		{
-			UIAnimation ani = sprite.scaleFromTo(0.2f, new Vector3(1f, 1f, 1f), new Vector3(1.25f, 1.25f, 1f), new Func<float, float>(Easing.Sinusoidal.easeOut));
+			UIAnimation ani = sprite.scaleFromTo(0.2f, new Vector3(1f, 1f, 1f), new Vector3(1.25f, 1.25f, 1f), Easing.Sinusoidal.easeOut);
 			ani.autoreverse = true;
 			yield return new WaitForSeconds(0.4f);
 		}
@@ -59,17 +58,17 @@ public class uiButtons_BackMenu : MonoBehaviour
 	public void onTouchUpInside_BackButton(UIButton sender)
 	{
 		base.audio.Play();
-		UIAnimation uianimation = sender.scaleFromTo(0.14f, new Vector3(1f, 1f, 1f), new Vector3(1.4f, 1.4f, 1f), new Func<float, float>(Easing.Sinusoidal.easeOut));
+		UIAnimation uianimation = sender.scaleFromTo(0.14f, new Vector3(1f, 1f, 1f), new Vector3(1.4f, 1.4f, 1f), Easing.Sinusoidal.easeOut);
 		uianimation.autoreverse = true;
-		uianimation.onComplete = new Action(this.goback);
+		uianimation.onComplete = this.goback;
 	}
 
 	public void onTouchUpInside_NextButton(UIButton sender)
 	{
 		base.audio.Play();
-		UIAnimation uianimation = sender.scaleFromTo(0.14f, new Vector3(1f, 1f, 1f), new Vector3(1.4f, 1.4f, 1f), new Func<float, float>(Easing.Sinusoidal.easeOut));
+		UIAnimation uianimation = sender.scaleFromTo(0.14f, new Vector3(1f, 1f, 1f), new Vector3(1.4f, 1.4f, 1f), Easing.Sinusoidal.easeOut);
 		uianimation.autoreverse = true;
-		uianimation.onComplete = new Action(this.gonext);
+		uianimation.onComplete = this.gonext;
 	}
 
 	public void goback()
